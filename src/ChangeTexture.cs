@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ChangeTexture : MonoBehaviour
+{
+    public Texture2D textureDefault;
+    public Texture2D textureSecondary;
+    public ChangeTexture()
+    {
+    }
+
+    public virtual void Start()
+    {
+        
+    }
+
+    /// <summary>
+    /// Needs a renderer on this object; the material is instanced on first access.
+    /// </summary>
+    public virtual void setDefault()
+    {
+        ((Component)this).gameObject.renderer.material.mainTexture = textureDefault;
+    }
+
+    public virtual void setSecondary()
+    {
+        ((Component)this).gameObject.renderer.material.mainTexture = textureSecondary;
+    }
+}
