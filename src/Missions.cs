@@ -1714,9 +1714,9 @@ public class Missions : MonoBehaviour {
 	/// Met when this game's extraLife3 reaches 3.
 	/// </summary>
 	public virtual void checkGetExtraLife3(){
-		if(PlayerPrefs.GetInt("mGetExtraLife3") == 0) {
+		if(PlayerPrefs.GetInt("mExtraLife3") == 0) {
 			if (GM.extraLife3 >= 3) {
-				PlayerPrefs.SetInt("mGetExtraLife3", 1);
+				PlayerPrefs.SetInt("mExtraLife3", 1);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);

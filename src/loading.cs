@@ -71,9 +71,8 @@ public class loading : MonoBehaviour
 
         // An unset key reads as 0, which shows the first challenge.
         int currentMission = PlayerPrefs.GetInt("currentMission");
-        // At 35 or above a random message is shown, so the switch case for 35 below is never
-        // reached.
-        if (currentMission >= 35)
+        // Above 35, once every challenge is done, a random message is shown.
+        if (currentMission > 35)
         {
 
             // The float overload of Range includes both ends, so r lies in [0, 1]; the three
@@ -81,7 +80,7 @@ public class loading : MonoBehaviour
             float r = UnityEngine.Random.Range(0, 1f);
 
             // Only this branch and its two siblings also overwrite textNextChallenge, so that
-            // object is required only once missions reach 35.
+            // object is required only once missions pass 35.
             if (r <= 0.33f)
             {
                 (GameObject.Find("textNextChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "Hey You!";
@@ -295,7 +294,7 @@ public class loading : MonoBehaviour
 
 
                 case 18:
-                    (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 50 \n IN MASTER";
+                    (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 25 \n IN MASTER";
                     int zII12 = 550;
                     Vector3 vectoruaoZII12 = GameObject.Find("Quad 3").transform.position;
                     vectoruaoZII12.z = zII12;
