@@ -5,7 +5,7 @@ using Headless;
 using UnityEngine;
 using static Build;
 
-static class Scenes
+public static class Scenes
 {
     public static Player Start(int? seed = null)
     {
@@ -163,6 +163,7 @@ static class Scenes
         Button("Pause Button", "pause", "II", 75, 0, -5, header, 20, 20);
         Shape("Lower Bar", 0, 0, 0);
         Object("Manager", 0, 0, 0).AddComponent<GameManager>();
+        Object("Buttons", 0, 0, 0).AddComponent<button>();
 
         var creator = Object("Creator", 0, 0, 0).AddComponent<Creator>();
         creator.RedCircle = Piece("Red Circle", 1, 1);
