@@ -7,7 +7,7 @@ public class NoAds : MonoBehaviour
 {
     private static bool paid;
 
-    internal static void answerPaid() => paid = true;
+    internal static void answerPaid(bool answer) => paid = answer;
 
     public void buy()
     {
