@@ -75,10 +75,12 @@ public class GameTests
     }
 
     [Fact]
-    public void PausedSoundButtonMutesAndGoMenuShowsTheFullAdOnTheWayToTheMenu()
+    public void GameMusicFadesInThePausedSoundButtonMutesAndGoMenuShowsTheFullAdOnTheWayToTheMenu()
     {
         using var s = new Session(seed: 3);
         s.StartRound();
+        s.Play(5);
+        Assert.True(Audio("GameMusic").isPlaying && Audio("GameMusic").volume >= 0.3f);
         s.Do("tap Pause Button", "wait 1", "tap Pause Sound Button", "wait 0.5");
         Assert.Equal((0, 0f, "sound off"), (PlayerPrefs.GetInt("Sound"), Audio("GameMusic").volume, Texture("Pause Sound Button")));
         s.Do("tap Go Menu Button", "wait 0.5");

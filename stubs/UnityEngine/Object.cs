@@ -97,10 +97,9 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
         public Renderer renderer => gameObject.renderer;
         public AudioSource audio => (AudioSource)GetComponent(typeof(AudioSource));
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+        public string tag => gameObject.tag;
 
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
-        public Component GetComponentInChildren(Type type) => gameObject.GetComponentInChildren(type);
         public bool CompareTag(string tag) => gameObject.CompareTag(tag);
 
         // Gives a clone its own copy of state that Unity keeps per instance.

@@ -76,8 +76,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Transform transform;
-        public Collider collider;
-        public float distance;
     }
 
     public class Collider : Component { }
@@ -108,7 +106,7 @@ namespace UnityEngine
                 if (distance < best)
                 {
                     best = distance;
-                    hitInfo = new RaycastHit { transform = box.transform, collider = box, distance = distance };
+                    hitInfo = new RaycastHit { transform = box.transform };
                 }
             }
             return hitInfo.transform != null;

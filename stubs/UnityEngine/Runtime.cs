@@ -37,7 +37,7 @@ namespace UnityEngine
         public static float Range(float min, float max) => min + (max - min) * (float)(source.Next((1 << 24) + 1) / (double)(1 << 24));
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved, Ended }
 
     public enum KeyCode { Escape = 27 }
 
