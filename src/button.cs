@@ -201,9 +201,9 @@ public class button : MonoBehaviour
             punchArgs.Add("easetype", "spring");
             punchArgs.Add("ignoretimescale", true);
             iTween.PunchScale(hitTarget.transform.gameObject, punchArgs);
-            // Below mission 35 a restart gives a new challenge through Missions. From 35 on it
-            // waits 2 s of scaled time and then runs GM.restart.
-            if (PlayerPrefs.GetInt("currentMission") < 35)
+            // Up to mission 35 a restart gives a new challenge through Missions. From 36 on, once
+            // every challenge is done, it waits 2 s of scaled time and then runs GM.restart.
+            if (PlayerPrefs.GetInt("currentMission") < 36)
                 ((Missions) faixa.GetComponent(typeof(Missions))).newChallenge();
             else
             {
@@ -390,7 +390,7 @@ public class button : MonoBehaviour
                     punchArgs.Add("easetype", "spring");
                     punchArgs.Add("ignoretimescale", true);
                     iTween.PunchScale(hit.transform.gameObject, punchArgs);
-                    if (PlayerPrefs.GetInt("currentMission") < 35)
+                    if (PlayerPrefs.GetInt("currentMission") < 36)
                         ((Missions) faixa.GetComponent(typeof(Missions))).newChallenge();
                     else
                     {
