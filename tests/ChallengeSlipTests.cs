@@ -18,7 +18,7 @@ public class ChallengeSlipTests
     }
 
     [Fact]
-    public void CompletingChallenge34ShowsItDoneOnTheChallengesScreen()
+    public void CompletingChallenge34RevealsTheLastOnRestartAndShowsItDoneOnTheChallengesScreen()
     {
         using var s = new Session(seed: 3);
         PlayerPrefs.SetInt("Missions", 1);
@@ -27,7 +27,9 @@ public class ChallengeSlipTests
         for (int i = 0; i < 3; i++) Manager.extraLife();
         s.Do("wait 30");
         Assert.Equal((35, 1), (PlayerPrefs.GetInt("currentMission"), PlayerPrefs.GetInt("mExtraLife3")));
-        s.Do("tap Game Over Menu", "wait 1", "tap Options Button", "wait 1", "tap Achievements Button", "wait 1");
+        s.Do("tap Game Over Play Again", "wait 2");
+        Assert.Equal(("SCORE 100", -55f), (Text("challengetxt"), At("Faixa Missions").y));
+        s.Do("wait 3", "tap Pause Button", "wait 1", "tap Go Menu Button", "wait 4", "tap Options Button", "wait 1", "tap Achievements Button", "wait 1");
         Assert.Equal(-1, Find("ExtraLife3Color").transform.localPosition.z);
         Assert.Null(Find("textExtraLife3"));
     }
