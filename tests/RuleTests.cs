@@ -13,7 +13,7 @@ public class RuleTests
     private static string Texture(string name) => Find(name).renderer.material.mainTexture.name;
 
     [Fact]
-    public void LevelsRiseAtThreeSixTenFifteenTwentyOneThirtyAndFortyHits()
+    public void LevelsRiseAtThreeSixTenFifteenTwentyOneThirtyAndFortyHitsAndNightFallsAtTen()
     {
         using var s = new Session(seed: 5);
         s.StartRound();
@@ -25,7 +25,10 @@ public class RuleTests
             if (Manager.getLevel() > level) risen.Add(hit);
         }
         Assert.Equal(new[] { 3, 6, 10, 15, 21, 30, 40 }, risen);
-        Assert.Equal((8, "8"), (Creator.level, Text("leveltxt")));
+        Assert.Equal((8, "8", 1500f), (Creator.level, Text("leveltxt"), At("Background 2").z));
+        for (int hit = 0; hit < 100 && Manager.getLevel() < 10; hit++)
+            Manager.checkHit(Matching(Manager.getRuleX()), Matching(Manager.getRuleY()));
+        Assert.Equal(600, At("Background 2").z);
     }
 
     [Fact]
