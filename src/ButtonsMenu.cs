@@ -45,7 +45,7 @@ public class ButtonsMenu : MonoBehaviour
         StartCoroutine(checkClick());
 
         // Back quits only when the camera sits exactly at (0, 0); anywhere else it slides to the
-        // position saved by the last getIndex call.
+        // position saved by the last getIndex call, and home becomes the next Back's target.
         if (Input.GetKeyDown(KeyCode.Escape))
         {
 
@@ -76,6 +76,8 @@ public class ButtonsMenu : MonoBehaviour
                     0.4f
                 }
             });
+            indexMenu.x = 0;
+            indexMenu.y = 0;
         }
     }
     

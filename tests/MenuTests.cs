@@ -55,7 +55,9 @@ public class MenuTests
         Assert.Contains("OpenURL https://twitter.com/velvovik", s.Output);
         s.Do("key escape", "wait 1");
         Assert.Equal((0f, -328f), (CameraAt.x, CameraAt.y));
-        s.Do("tap Back Stats Button", "wait 1", "key escape");
+        s.Do("key escape", "wait 1");
+        Assert.Equal((0f, 0f), (CameraAt.x, CameraAt.y));
+        s.Do("tap Stats Button", "wait 1", "tap Back Stats Button", "wait 1", "key escape");
         Assert.True(s.Player.QuitRequested);
     }
 
