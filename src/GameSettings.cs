@@ -37,7 +37,6 @@ using UnityEngine.SceneManagement;
 			// Because this is set to true in Start, the first checkInterstitial call after launch
 			// shows the ad.
 			showInterstitial = true; // Para el anuncio addmob
-			PlayerPrefs.SetInt ("AppReviewed", 0); // Mira si ya ha sido reviewed la app <---
 		}
 		
 		public virtual void  setInitialValues (){

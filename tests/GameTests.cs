@@ -130,14 +130,26 @@ public class GameTests
     [Fact]
     public void EveryNinthGameOverAsksForAReviewAndRateOpensTheStore()
     {
-        using var s = new Session(seed: 3);
-        PlayerPrefs.SetInt("ReviewCount", 8);
-        s.StartRound();
-        s.Do("wait 20");
-        Assert.Equal((0f, 0), (At("Rate").y, PlayerPrefs.GetInt("ReviewCount")));
-        s.Do("tap Rate Button", "wait 0.5");
-        Assert.Contains("StoreReview: Rate", s.Output);
-        Assert.Equal((800f, 1), (At("Rate").y, PlayerPrefs.GetInt("AppReviewed")));
+        string prefs;
+        using (var s = new Session(seed: 3))
+        {
+            prefs = s.PrefsFile;
+            PlayerPrefs.SetInt("ReviewCount", 8);
+            s.StartRound();
+            s.Do("wait 20");
+            Assert.Equal((0f, 0), (At("Rate").y, PlayerPrefs.GetInt("ReviewCount")));
+            s.Do("tap Rate Button", "wait 0.5");
+            Assert.Contains("StoreReview: Rate", s.Output);
+            Assert.Equal((800f, 1), (At("Rate").y, PlayerPrefs.GetInt("AppReviewed")));
+        }
+        // Once reviewed, the prompt stays away after a restart.
+        using (var s = new Session(seed: 3, prefsFile: prefs))
+        {
+            PlayerPrefs.SetInt("ReviewCount", 8);
+            s.StartRound();
+            s.Do("wait 20");
+            Assert.Equal((800f, 9), (At("Rate").y, PlayerPrefs.GetInt("ReviewCount")));
+        }
     }
 
     [Fact]
