@@ -570,15 +570,17 @@ public class Missions : MonoBehaviour {
 	}
 	/// <summary>
 	/// Every check method follows one pattern. If its done flag is already 1 it does nothing. If
-	/// the goal is met, it sets the flag and raises the panel ignoring timescale, and the matching
-	/// "got" handler continues. Otherwise it runs the regular game-over path.
+	/// the goal is met, it sets the flag, advances currentMission by one and raises the panel
+	/// ignoring timescale, and the matching "got" handler continues. Otherwise it runs the regular
+	/// game-over path.
 	/// </summary>
 	public virtual void checkGetStar(){
 		if(PlayerPrefs.GetInt("mGetStar") == 0) {
 			if (GM.starCount >= 1) {
-				// The flag is saved before the animation, so a quit during the celebration still
-				// counts the challenge as done.
+				// The flag and the next challenge are saved before the animation, so a quit during
+				// the celebration still counts the challenge as done and moves the chain on.
 				PlayerPrefs.SetInt("mGetStar", 1);
+				PlayerPrefs.SetInt("currentMission", 2);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -596,8 +598,8 @@ public class Missions : MonoBehaviour {
 	
 	/// <summary>
 	/// Every "got" handler follows one pattern. It plays the jingle and reports the completion to
-	/// "DataSender" by message name. It lights the icon in blue at full alpha, advances
-	/// currentMission by one and starts the celebration with the next goal's text.
+	/// "DataSender" by message name. It lights the icon in blue at full alpha and starts the
+	/// celebration with the next goal's text.
 	/// </summary>
 	public virtual void gotStar() {
 		soundMission();
@@ -609,15 +611,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});
-		// Advancing the chain here, before the celebration, means checkMissions already targets
-		// the next challenge at the next game end.
-		PlayerPrefs.SetInt("currentMission", 2);
 		StartCoroutine(animateComplete("SCORE 10", 130));		
 	}
 	public virtual void checkScore10(){
 		if(PlayerPrefs.GetInt("mScore10") == 0) {
 			if (GM.getScore() >= 10) {
 				PlayerPrefs.SetInt("mScore10", 1);
+				PlayerPrefs.SetInt("currentMission", 3);
 				soundMission();
 				Hashtable hash;
 				hash = new Hashtable();
@@ -642,7 +642,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 3);
 		
 		StartCoroutine(animateComplete("DESTROY 50 RED", 130));		
 	}
@@ -657,6 +656,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 RED";
 				PlayerPrefs.SetInt("mDestroy50Red", 1);
+				PlayerPrefs.SetInt("currentMission", 4);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -689,13 +689,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 4);
 		StartCoroutine(animateComplete("GET DOUBLE POINTS", 130));		
 	}
 	public virtual void checkDoublePoints(){
 		if(PlayerPrefs.GetInt("mGetDoublePoints") == 0) {
 			if (GM.gotDoublePoints) {
 				PlayerPrefs.SetInt("mGetDoublePoints", 1);
+				PlayerPrefs.SetInt("currentMission", 5);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -719,7 +719,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 5);
 		StartCoroutine(animateComplete("PLAY 5 GAMES", 130));		
 	}
 	/// <summary>
@@ -732,6 +731,7 @@ public class Missions : MonoBehaviour {
 			count = count + 1;
 			if (count >= 5) {
 				PlayerPrefs.SetInt("mPlay5Games", 1);
+				PlayerPrefs.SetInt("currentMission", 6);
 				// The counter is reset before the tween starts, so the next challenge sees 0 even
 				// if the celebration is interrupted.
 				PlayerPrefs.SetInt("m3Count", 0);
@@ -760,7 +760,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 6);
 		StartCoroutine(animateComplete("DESTROY 50 \n SQUARES", 130));		
 	}
 	
@@ -772,6 +771,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 \n SQUARES";
 				PlayerPrefs.SetInt("mDestroy50Squares", 1);
+				PlayerPrefs.SetInt("currentMission", 7);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -798,13 +798,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 7);
 		StartCoroutine(animateComplete("GET REVERSE", 130));		
 	}
 	public virtual void checkGetReverse(){
 		if(PlayerPrefs.GetInt("mGetReverse") == 0) {
 			if (GM.gotReverse) {
 				PlayerPrefs.SetInt("mGetReverse", 1);
+				PlayerPrefs.SetInt("currentMission", 8);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -828,13 +828,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 8);
 		StartCoroutine(animateComplete("REACH LEVEL 5", 130));		
 	}
 	public virtual void checkReachLevel5(){
 		if(PlayerPrefs.GetInt("mReachLevel5") == 0) {
 			if (GM.getLevel() >= 5) {
 				PlayerPrefs.SetInt("mReachLevel5", 1);
+				PlayerPrefs.SetInt("currentMission", 9);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -858,7 +858,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 9);
 		StartCoroutine(animateComplete("DESTROY 25 \n IN SLOW", 130));		
 	}
 	public virtual void checkDestroy25Slow(){
@@ -869,6 +868,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 25) {
 				txtChallenge.text = "DESTROY 25 \n IN SLOW";
 				PlayerPrefs.SetInt("mDestroy25Slow", 1);
+				PlayerPrefs.SetInt("currentMission", 10);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -895,13 +895,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 10);
 		StartCoroutine(animateComplete("GET EXTRA LIFE", 130));		
 	}
 	public virtual void checkExtraLife(){
 		if(PlayerPrefs.GetInt("mGetExtraLife") == 0) {
 			if (GM.gotExtraLife) {
 				PlayerPrefs.SetInt("mGetExtraLife", 1);
+				PlayerPrefs.SetInt("currentMission", 11);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -924,7 +924,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 11);
 		StartCoroutine(animateComplete("SCORE 30", 130));		
 	}
 	public virtual void checkScore30(){
@@ -933,6 +932,7 @@ public class Missions : MonoBehaviour {
 			// score to match.
 			if (((GameManager)GameObject.Find("Manager").GetComponent(typeof(GameManager))).getScore() >= 30) {
 				PlayerPrefs.SetInt("mScore30", 1);
+				PlayerPrefs.SetInt("currentMission", 12);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -956,7 +956,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 12);
 		StartCoroutine(animateComplete("DESTROY 50 BLUE", 130));		
 	}
 	public virtual void checkDestroy50Blue(){
@@ -967,6 +966,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 BLUE";
 				PlayerPrefs.SetInt("mDestroy50Blue", 1);
+				PlayerPrefs.SetInt("currentMission", 13);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -993,7 +993,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 13);
 		StartCoroutine(animateComplete("GET 5 STARS", 130));		
 	}
 	public virtual void checkGet5Stars(){
@@ -1004,6 +1003,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 5) {
 				txtChallenge.text = "GET 5 STARS";
 				PlayerPrefs.SetInt("mGet5Stars", 1);
+				PlayerPrefs.SetInt("currentMission", 14);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1030,7 +1030,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 14);
 		StartCoroutine(animateComplete("PLAY 10 GAMES", 130));		
 	}
 	/// <summary>
@@ -1043,6 +1042,7 @@ public class Missions : MonoBehaviour {
 			count = count + 1;
 			if (count >= 10) {
 				PlayerPrefs.SetInt("mPlay10Games", 1);
+				PlayerPrefs.SetInt("currentMission", 15);
 				PlayerPrefs.SetInt("m3Count", 0);
 				Hashtable hash;
 				hash = new Hashtable();
@@ -1069,7 +1069,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 15);
 		StartCoroutine(animateComplete("DESTROY 50 \n CIRCLES", 130));		
 	}
 	public virtual void checkDestroy50Circles(){
@@ -1080,6 +1079,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 \n CIRCLES";
 				PlayerPrefs.SetInt("mDestroy50Circles", 1);
+				PlayerPrefs.SetInt("currentMission", 16);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1106,13 +1106,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 16);
 		StartCoroutine(animateComplete("GET SLOW", 130));		
 	}
 	public virtual void checkGetSlow(){
 		if(PlayerPrefs.GetInt("mGetSlow") == 0) {
 			if (GM.gotSlow) {
 				PlayerPrefs.SetInt("mGetSlow", 1);
+				PlayerPrefs.SetInt("currentMission", 17);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1136,13 +1136,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 17);
 		StartCoroutine(animateComplete("REACH LEVEL 7", 130));		
 	}
 	public virtual void checkReachLevel7(){
 		if(PlayerPrefs.GetInt("mReachLevel7") == 0) {
 			if (GM.getLevel() >= 7) {
 				PlayerPrefs.SetInt("mReachLevel7", 1);
+				PlayerPrefs.SetInt("currentMission", 18);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1166,7 +1166,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 18);
 		StartCoroutine(animateComplete("DESTROY 25 \n IN MASTER", 130));		
 	}
 	public virtual void checkDestroy25Master(){
@@ -1177,6 +1176,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 25) {
 				txtChallenge.text = "DESTROY 25 \n IN MASTER";
 				PlayerPrefs.SetInt("mDestroy25Master", 1);
+				PlayerPrefs.SetInt("currentMission", 19);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1203,7 +1203,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 19);
 		StartCoroutine(animateComplete("GET NO STARS", 130));		
 	}
 	/// <summary>
@@ -1213,6 +1212,7 @@ public class Missions : MonoBehaviour {
 		if(PlayerPrefs.GetInt("mGetNoStar") == 0) {
 			if (GM.starCount == 0) {
 				PlayerPrefs.SetInt("mGetNoStar", 1);
+				PlayerPrefs.SetInt("currentMission", 20);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1236,13 +1236,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 20);
 		StartCoroutine(animateComplete("SCORE 50", 130));		
 	}
 	public virtual void checkScore50(){
 		if(PlayerPrefs.GetInt("mScore50") == 0) {
 			if (GM.getScore() >= 50) {
 				PlayerPrefs.SetInt("mScore50", 1);
+				PlayerPrefs.SetInt("currentMission", 21);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1266,7 +1266,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 21);
 		StartCoroutine(animateComplete("DESTROY 100", 130));		
 	}
 	/// <summary>
@@ -1281,6 +1280,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 100) {
 				txtChallenge.text = "DESTROY 100";
 				PlayerPrefs.SetInt("mDestroy100", 1);
+				PlayerPrefs.SetInt("currentMission", 22);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1307,13 +1307,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 22);
 		StartCoroutine(animateComplete("GET MASTER", 130));		
 	}
 	public virtual void checkGetMaster(){
 		if(PlayerPrefs.GetInt("mGetMaster") == 0) {
 			if (GM.gotMaster) {
 				PlayerPrefs.SetInt("mGetMaster", 1);
+				PlayerPrefs.SetInt("currentMission", 23);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1337,13 +1337,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 23);
 		StartCoroutine(animateComplete("REACH LEVEL 8", 130));		
 	}
 	public virtual void checkReachLevel8(){
 		if(PlayerPrefs.GetInt("mReachLevel8") == 0) {
 			if (GM.getLevel() >= 8) {
 				PlayerPrefs.SetInt("mReachLevel8", 1);
+				PlayerPrefs.SetInt("currentMission", 24);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1367,7 +1367,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 24);
 		StartCoroutine(animateComplete("DESTROY 50 \n YELLOW", 130));		
 	}
 	public virtual void checkDestroy50Yellow(){
@@ -1378,6 +1377,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 \n YELLOW";
 				PlayerPrefs.SetInt("mDestroy50Yellow", 1);
+				PlayerPrefs.SetInt("currentMission", 25);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1404,7 +1404,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 25);
 		StartCoroutine(animateComplete("GET 3 STARS \n IN 1 GAME", 130));		
 	}
 	/// <summary>
@@ -1419,6 +1418,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 3) {
 				txtChallenge.text = "GET 3 STARS \n IN 1 GAME";
 				PlayerPrefs.SetInt("mGet3Stars", 1);
+				PlayerPrefs.SetInt("currentMission", 26);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1442,13 +1442,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 26);
 		StartCoroutine(animateComplete("SCORE 60", 130));		
 	}
 	public virtual void checkScore60(){
 		if(PlayerPrefs.GetInt("mScore60") == 0) {
 			if (GM.getScore() >= 60) {
 				PlayerPrefs.SetInt("mScore60", 1);
+				PlayerPrefs.SetInt("currentMission", 27);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1472,7 +1472,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 27);
 		StartCoroutine(animateComplete("DESTROY 50 \n TRIANGLES", 130));		
 	}
 	public virtual void checkDestroy50Triangles(){
@@ -1483,6 +1482,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 \n TRIANGLES";
 				PlayerPrefs.SetInt("mDestroy50Triangles", 1);
+				PlayerPrefs.SetInt("currentMission", 28);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1509,7 +1509,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 28);
 		StartCoroutine(animateComplete("GET REVERSE TWICE", 130));		
 	}
 	public virtual void checkGetReverse2(){
@@ -1517,6 +1516,7 @@ public class Missions : MonoBehaviour {
 			// Met when this game's reverse2 reaches 2.
 			if (GM.reverse2 >= 2) {
 				PlayerPrefs.SetInt("mGetReverse2", 1);
+				PlayerPrefs.SetInt("currentMission", 29);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1540,13 +1540,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 29);
 		StartCoroutine(animateComplete("REACH LEVEL 9", 130));		
 	}
 	public virtual void checkReachLevel9(){
 		if(PlayerPrefs.GetInt("mReachLevel9") == 0) {
 			if (GM.getLevel() >= 9) {
 				PlayerPrefs.SetInt("mReachLevel9", 1);
+				PlayerPrefs.SetInt("currentMission", 30);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1570,7 +1570,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 30);
 		StartCoroutine(animateComplete("DESTROY 25 \n IN REVERSE", 130));		
 	}
 	public virtual void checkDestroy25Reverse(){
@@ -1581,6 +1580,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 25) {
 				txtChallenge.text = "DESTROY 25 \n IN REVERSE";
 				PlayerPrefs.SetInt("mDestroy25Reverse", 1);
+				PlayerPrefs.SetInt("currentMission", 31);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1607,13 +1607,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 31);
 		StartCoroutine(animateComplete("SCORE 75", 130));		
 	}
 	public virtual void checkScore75(){
 		if(PlayerPrefs.GetInt("mScore75") == 0) {
 			if (GM.getScore() >= 75) {
 				PlayerPrefs.SetInt("mScore75", 1);
+				PlayerPrefs.SetInt("currentMission", 32);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1637,7 +1637,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 32);
 		StartCoroutine(animateComplete("DESTROY 500", 130));		
 	}
 	/// <summary>
@@ -1651,6 +1650,7 @@ public class Missions : MonoBehaviour {
 			if (count >= 500) {
 				txtChallenge.text = "DESTROY 500";
 				PlayerPrefs.SetInt("mDestroy500", 1);
+				PlayerPrefs.SetInt("currentMission", 33);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1677,13 +1677,13 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 33);
 		StartCoroutine(animateComplete("REACH LEVEL 10", 130));		
 	}
 	public virtual void checkReachLevel10(){
 		if(PlayerPrefs.GetInt("mReachLevel10") == 0) {
 			if (GM.getLevel() >= 10) {
 				PlayerPrefs.SetInt("mReachLevel10", 1);
+				PlayerPrefs.SetInt("currentMission", 34);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1707,7 +1707,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 34);
 		StartCoroutine(animateComplete("GET 3 EXTRA \n LIVES", 130));		
 	}
 	/// <summary>
@@ -1717,6 +1716,7 @@ public class Missions : MonoBehaviour {
 		if(PlayerPrefs.GetInt("mExtraLife3") == 0) {
 			if (GM.extraLife3 >= 3) {
 				PlayerPrefs.SetInt("mExtraLife3", 1);
+				PlayerPrefs.SetInt("currentMission", 35);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1740,13 +1740,15 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		PlayerPrefs.SetInt("currentMission", 35);
 		StartCoroutine(animateComplete("SCORE 100", 130));		
 	}
 	public virtual void checkScore100(){
 		if(PlayerPrefs.GetInt("mScore100") == 0) {
 			if (GM.getScore() >= 100) {
 				PlayerPrefs.SetInt("mScore100", 1);
+				// 36 marks the chain as finished. checkMissions then skips straight to game over, and
+				// newChallenge restarts without the panel.
+				PlayerPrefs.SetInt("currentMission", 36);
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
@@ -1770,9 +1772,6 @@ public class Missions : MonoBehaviour {
 		iconColor.a = 1;
 		GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 		iTween.PunchScale(GameObject.Find("BackIconChallenge").gameObject, new Hashtable{{"x",0.1f},{"y",0.1f},{"time",0.5f}});	
-		// 36 marks the chain as finished. checkMissions then skips straight to game over, and
-		// newChallenge restarts without the panel.
-		PlayerPrefs.SetInt("currentMission", 36);
 		// Uses font size 100 instead of 130 for this longer final label.
 		StartCoroutine(animateComplete("ALL MISSIONS COMPLETE", 100));		
 	}

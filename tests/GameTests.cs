@@ -128,6 +128,25 @@ public class GameTests
     }
 
     [Fact]
+    public void AQuitDuringTheCelebrationStillMovesTheChainOn()
+    {
+        string prefs;
+        using (var s = new Session(seed: 3))
+        {
+            prefs = s.PrefsFile;
+            s.StartRound();
+            s.Play(60, takeStars: true, until: () => Manager.starCount > 0);
+            for (int i = 0; i < 400 && PlayerPrefs.GetInt("mGetStar") == 0; i++) s.Do("wait 0.05");
+            Assert.DoesNotContain("DataSender: mStar", s.Output);
+        }
+        using (var s = new Session(seed: 3, prefsFile: prefs))
+        {
+            s.Do("wait 5", "tap Text Play Anim", "wait 1");
+            Assert.Equal("SCORE 10", Text("textLoadingChallenge"));
+        }
+    }
+
+    [Fact]
     public void EveryNinthGameOverAsksForAReviewAndRateOpensTheStore()
     {
         string prefs;
