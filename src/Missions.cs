@@ -618,7 +618,6 @@ public class Missions : MonoBehaviour {
 			if (GM.getScore() >= 10) {
 				PlayerPrefs.SetInt("mScore10", 1);
 				PlayerPrefs.SetInt("currentMission", 3);
-				soundMission();
 				Hashtable hash;
 				hash = new Hashtable();
 				hash.Add("y", (object)-55);
