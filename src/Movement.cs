@@ -129,16 +129,16 @@ public class Movement : MonoBehaviour {
 			// of reversed.
 			if(transform.position.y <= 150){
 				limiar*=-1;
-				speed*=-1;
+				speed = Mathf.Abs(speed);
 			}else{
 				furnace ();
 			}
 			
 		}else{
-			
+			inverted = true;
 			if(transform.position.y >= -150){
 				limiar*=-1;
-				speed*=-1;
+				speed = -Mathf.Abs(speed);
 			}else{
 				furnace ();
 			}
@@ -169,8 +169,12 @@ public class Movement : MonoBehaviour {
 	
 	public void checkSlowEffect(){
 		if(slowDown){
-			// Slow mode halves the base speed for the current level.
+			// Slow mode halves the base speed for the current level, keeping an inverted piece
+			// rising.
 			speed = (0.5f + GM.getLevel() / 3) / 2;
+			if(inverted){
+				speed*=-1;
+			}
 		}
 		
 	}

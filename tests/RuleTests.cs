@@ -98,6 +98,29 @@ public class RuleTests
     }
 
     [Fact]
+    public void AReverseSendsThePiecesOnScreenUpAlsoInASlowLeftFromThePauseMenu()
+    {
+        using var s = new Session(seed: 3);
+        void ReverseSendsTwoPiecesUp()
+        {
+            List<GameObject> OnScreen() => s.Player.Live().Where(o => o.tag == "piece" && Math.Abs(o.transform.position.y) < 100 && !((Movement)o.GetComponent(typeof(Movement))).dummy).ToList();
+            s.Play(20, until: () => OnScreen().Count == 2);
+            var pieces = OnScreen();
+            var before = pieces.Select(p => p.transform.position.y).ToList();
+            Assert.Equal(2, pieces.Count);
+            Manager.invertSpawn();
+            s.Do("wait 0.2");
+            Assert.All(pieces.Zip(before), t => Assert.True(s.Player.Live().Contains(t.First) && t.First.transform.position.y > t.Second));
+        }
+        s.StartRound();
+        ReverseSendsTwoPiecesUp();
+        s.Do("tap Pause Button", "wait 1", "tap Go Menu Button", "wait 4", "tap Text Play Anim", "wait 4");
+        Manager.slowTime();
+        s.Do("wait 1", "tap Pause Button", "wait 1", "tap Go Menu Button", "wait 4", "tap Text Play Anim", "wait 4");
+        ReverseSendsTwoPiecesUp();
+    }
+
+    [Fact]
     public void ACumulativeChallengeKeepsItsCountAcrossGames()
     {
         using var s = new Session(seed: 3);

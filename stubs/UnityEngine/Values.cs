@@ -63,6 +63,7 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public static float Abs(float value) => Math.Abs(value);
         public static float Clamp(float value, float min, float max) => Math.Min(Math.Max(value, min), max);
         public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp(t, 0, 1);
     }
