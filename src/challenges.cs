@@ -263,11 +263,6 @@ public class challenges : MonoBehaviour {
 		}
 		//D2 DEST 50 circles
 		if(PlayerPrefs.GetInt("mDestroy50Circles")==1){
-			// Unlike every other block, this one also writes the mPlay10Games flag, so having
-			// mDestroy50Circles set marks Play 10 Games complete from the next time this screen
-			// loads. It does not affect this pass, because the mPlay10Games check above has
-			// already run.
-			PlayerPrefs.SetInt("mPlay10Games",1);
 			Vector3 tempVectorSECO15 = GameObject.Find("Destroy50CirclesColor").transform.localPosition;
 			tempVectorSECO15.z = -1;
 			GameObject.Find("Destroy50CirclesColor").transform.localPosition=tempVectorSECO15;
