@@ -133,7 +133,7 @@ public class Drag : MonoBehaviour
                     b.y = ((float)a);
                     targetItem.transform.position = b;
 
-                    if (t >= inertiaDuration)
+                    if (t >= 1)
                     {
                         scrollVelocity = 0;
                     }
