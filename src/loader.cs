@@ -72,6 +72,7 @@ public class loader : MonoBehaviour {
 
 	
 	public virtual void stop () {
+		volUp = false;
 		gameMusic.volume = 0;
 	}
 
