@@ -1,11 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.U2D;
-using UnityEngine.UI;
-using UnityEngine.EventSystems;
-using UnityEngine.Events;
-using UnityEngine.EventSystems;
-using UnityEngine.SceneManagement;
 
 	/// <summary>
 	/// Fades the game-over texts in and slides them into place in a staggered sequence, and plays

@@ -1,11 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.U2D;
-using UnityEngine.UI;
-using UnityEngine.EventSystems;
-using UnityEngine.Events;
-using UnityEngine.EventSystems;
-using UnityEngine.SceneManagement;
 
 	[System.Serializable]
 	public class MainMenu : MonoBehaviour

@@ -165,10 +165,3 @@ namespace UnityEngine
         internal override void OnCloned() => parameters = new Dictionary<string, int>(parameters);
     }
 }
-
-// Namespaces that some scripts name in `using` alone.
-namespace UnityEngine.U2D { internal static class Namespace { } }
-namespace UnityEngine.UI { internal static class Namespace { } }
-namespace UnityEngine.EventSystems { internal static class Namespace { } }
-namespace UnityEngine.Events { internal static class Namespace { } }
-namespace UnityEngine.SceneManagement { internal static class Namespace { } }
