@@ -19,11 +19,11 @@ public class ChangeTexture : MonoBehaviour
     /// </summary>
     public virtual void setDefault()
     {
-        ((Component)this).gameObject.renderer.material.mainTexture = textureDefault;
+        gameObject.renderer.material.mainTexture = textureDefault;
     }
 
     public virtual void setSecondary()
     {
-        ((Component)this).gameObject.renderer.material.mainTexture = textureSecondary;
+        gameObject.renderer.material.mainTexture = textureSecondary;
     }
 }

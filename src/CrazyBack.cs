@@ -48,9 +48,9 @@ public class CrazyBack : MonoBehaviour
     {
         alive = true;
         int depth = 600;
-        Vector3 position = ((Component)this).transform.position;
+        Vector3 position = transform.position;
         position.z = depth;
-        ((Component)this).transform.position = position;
+        transform.position = position;
     }
 
     /// <summary>
@@ -59,9 +59,9 @@ public class CrazyBack : MonoBehaviour
     public virtual void changeColor()
     {
         int i = currentColor;
-        if(i==0) ((Component)this).gameObject.renderer.material.color = azul; else {
-        if(i==1) ((Component)this).gameObject.renderer.material.color = amarelo; else {
-        if(i==2) ((Component)this).gameObject.renderer.material.color = vermelho;}}
+        if(i==0) gameObject.renderer.material.color = azul; else {
+        if(i==1) gameObject.renderer.material.color = amarelo; else {
+        if(i==2) gameObject.renderer.material.color = vermelho;}}
         currentColor++;
         if (currentColor >= 3)
         {

@@ -948,7 +948,7 @@ public class GameManager : MonoBehaviour{
 
 		GameObject.Destroy(GameObject.Find("Background 2").gameObject);
 
-		((GameSettings) gSettings.GetComponent(typeof(GameSettings))).shouldAskReview();
+		gSettings.shouldAskReview();
 
 		GameObject.Destroy(GameObject.Find("RightShadow").gameObject);
 		GameObject.Destroy(GameObject.Find("LeftShadow").gameObject);
@@ -1047,7 +1047,7 @@ public class GameManager : MonoBehaviour{
 		
 		// Every object in the scene is offered gameOverDestroy; the ones without that method
 		// ignore it.
-		GameObject[] gos = (GameObject[])GameObject.FindObjectsOfType(typeof(GameObject)) as GameObject[];
+		GameObject[] gos = (GameObject[])GameObject.FindObjectsOfType(typeof(GameObject));
 		foreach (GameObject ua in gos){
 			ua.SendMessage("gameOverDestroy", SendMessageOptions.DontRequireReceiver);
 		}

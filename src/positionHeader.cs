@@ -20,11 +20,11 @@ public class positionHeader : MonoBehaviour
             zV = 135;
         }
 
-        Camera.main.orthographicSize = (float)zV;
+        Camera.main.orthographicSize = zV;
         // Set after orthographicSize, because ViewportToWorldPoint depends on the camera size.
-        this.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.51f, 0.913f, (float)85));
+        this.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.51f, 0.913f, 85));
         // A y just below 0 places the bar slightly beneath the bottom edge of the screen.
-        GameObject.Find("Lower Bar").transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.5f, -0.03f, (float)85));
+        GameObject.Find("Lower Bar").transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.5f, -0.03f, 85));
     }
 
     // Update is called once per frame

@@ -30,7 +30,7 @@ public class preloader : MonoBehaviour
     public IEnumerator Start()
     {
         iTween.FadeTo(GameObject.Find("Wall").gameObject,  new Hash() { {"a", 0},{ "time",1.5f}, {"delay",0.5f}});
-        yield return new WaitForSeconds((int)2);
+        yield return new WaitForSeconds(2);
 
         iTween.FadeTo(GameObject.Find("Wall").gameObject, new Hash() { { "a", 1 }, { "time", 1 }, { "delay", 1 } });
         yield return new WaitForSeconds(2.5f);

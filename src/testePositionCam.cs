@@ -18,8 +18,8 @@ public class testePositionCam : MonoBehaviour
         {
             zV = 150;
         }
-        Camera.main.orthographicSize = (float)zV;
-        this.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.5f, 0.995f, (float)2));
+        Camera.main.orthographicSize = zV;
+        this.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.5f, 0.995f, 2));
         // Down Bar, Left Bar and Right Bar must all exist, otherwise Find returns null and the
         // call throws.
         GameObject.Find("Down Bar").transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.5f, -0.002f, 2));
