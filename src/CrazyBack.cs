@@ -58,10 +58,9 @@ public class CrazyBack : MonoBehaviour
     /// </summary>
     public virtual void changeColor()
     {
-        int i = currentColor;
-        if(i==0) gameObject.renderer.material.color = azul; else {
-        if(i==1) gameObject.renderer.material.color = amarelo; else {
-        if(i==2) gameObject.renderer.material.color = vermelho;}}
+        if(currentColor==0) gameObject.renderer.material.color = azul; else {
+        if(currentColor==1) gameObject.renderer.material.color = amarelo; else {
+        if(currentColor==2) gameObject.renderer.material.color = vermelho;}}
         currentColor++;
         if (currentColor >= 3)
         {

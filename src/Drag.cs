@@ -125,12 +125,10 @@ public class Drag : MonoBehaviour
                     t = (Time.time - timeTouchPhaseEnded) / inertiaDuration;
 
                     frameVelocity = Mathf.Lerp(scrollVelocity, 0, t);
-                    float a;
                     // Each frame the panel moves by half of the decaying velocity times the frame
                     // time.
-                    a = (targetItem.transform.position.y + (frameVelocity * Time.deltaTime / 2));
                     Vector3 b = targetItem.transform.position;
-                    b.y = ((float)a);
+                    b.y = targetItem.transform.position.y + (frameVelocity * Time.deltaTime / 2);
                     targetItem.transform.position = b;
 
                     if (t >= 1)
@@ -145,18 +143,16 @@ public class Drag : MonoBehaviour
                     {
                         // Pushing the arrow to z 500 takes the down marker out of view once the
                         // top limit is reached.
-                        int a = 500;
                         Vector3 b = setaDown.localPosition;
-                        b.z = ((float)a);
+                        b.z = 500;
                         setaDown.localPosition = b;
 
                         iTween.MoveTo(targetItem.gameObject, new Hash { { "y", limitePositivo }, { "easetype", "spring" }, { "time", .5f } });
                     }
                     else if (posY <= limiteNegativo)
                     {
-                        int a = 500;
                         Vector3 b = setaUp.localPosition;
-                        b.z = ((float)a);
+                        b.z = 500;
                         setaUp.localPosition = b;
 
                         iTween.MoveTo(targetItem.gameObject, new Hash { { "y", limiteNegativo }, { "easetype", "spring" }, { "time", .5f } });
@@ -179,37 +175,31 @@ public class Drag : MonoBehaviour
         scrollDeltaY = theTouch.deltaPosition.y;
         // Every drag first puts both arrows back at z 192, so a marker hidden at one end shows
         // again once the panel moves.
-        int p = 192;
         Vector3 o = setaUp.localPosition;
-        o.z = (float)p;
+        o.z = 192;
         setaUp.localPosition = o;
 
-        p = 192;
         o = setaDown.localPosition;
-        o.z = (float)p;
+        o.z = 192;
         setaDown.localPosition = o;
 
         // The drag step scales the finger delta by frame time and 30, clamped to the limits. For
         // example, at y 500, a delta of 10 at 0.016 s gives 504.8.
         scrollDistanceY = Mathf.Clamp(posTarget + (scrollDeltaY * Time.deltaTime * 30), limiteNegativo, limitePositivo);
-        float a;
-        a = scrollDistanceY;
         Vector3 b = targetItem.transform.position;
-        b.y = ((float)a);
+        b.y = scrollDistanceY;
         targetItem.transform.position = b;
 
         if (targetItem.transform.position.y >= limitePositivo)
         {
-            int c = 500;
             Vector3 d = setaDown.localPosition;
-            d.z = ((float)c);
+            d.z = 500;
             setaDown.localPosition = d;
         }
         else if (targetItem.transform.position.y <= limiteNegativo)
         {
-            int c = 500;
             Vector3 d = setaUp.localPosition;
-            d.z = ((float)c);
+            d.z = 500;
             setaUp.localPosition = d;
         }
 

@@ -300,8 +300,7 @@ public class GameManager : MonoBehaviour{
 	}
 	public virtual int randomRuleX(){ // primeiro sorteio eh de regra de cor 
 
-		float coin;
-		coin = Random.Range(0f, 1f);
+		float coin = Random.Range(0f, 1f);
 
 		int i =0;
 
@@ -319,8 +318,7 @@ public class GameManager : MonoBehaviour{
 
 	public virtual int randomRuleY(){ // primeiro sorteio eh de regra de forma 
 
-		float coin;
-		coin = Random.Range(0f, 1f);
+		float coin = Random.Range(0f, 1f);
 		
 		int i =0;
 
@@ -340,8 +338,7 @@ public class GameManager : MonoBehaviour{
 	/// </summary>
 	public virtual int randomRuleY2(){ // sorteia a forma que veio da regra anterior
 		
-		float coin;
-		coin = Random.Range(0f, 1f);
+		float coin = Random.Range(0f, 1f);
 		
 		int i =0;
 		float px = previousRule.y;
@@ -384,8 +381,7 @@ public class GameManager : MonoBehaviour{
 	/// </summary>
 	public virtual int randomRuleX2(){ // sorteia a cor que veio da regra anterior
 		
-		float coin;
-		coin = Random.Range(0f, 1f);
+		float coin = Random.Range(0f, 1f);
 		
 		int i =0;
 		float px = previousRule.x;
@@ -835,18 +831,12 @@ public class GameManager : MonoBehaviour{
 
 	public virtual void powerTimer(int initPos, int finalPos){ //roda a icone da barra dos powers horizontalmente
 
-		int pos = initPos;
-		float posX;
-
 		Vector3 pos2 = GameObject.Find("RightShadow").transform.position;
-		pos2.y = posX =  pos;
+		pos2.y = initPos;
 		GameObject.Find("RightShadow").transform.position = pos2;
 		
-		pos = initPos;
-		float posY;
-
 		Vector3 pos1 = GameObject.Find("LeftShadow").transform.position;
-		pos1.y = posY =  pos;
+		pos1.y = initPos;
 		GameObject.Find("LeftShadow").transform.position = pos1;
 
 		iTween.MoveTo(GameObject.Find("RightShadow").gameObject, iTween.Hash("y", finalPos, "easetype", "linear", "time", 9.8f));
@@ -884,24 +874,18 @@ public class GameManager : MonoBehaviour{
 		gotExtraLife = true;
 		hasExtraLife = true;
 
-		int pos = 0;
-		float posZ;
-
 		Vector3 pos1 = GameObject.Find("ExtraLifeBars").transform.position;
 		// The bars are shown by moving them to z 0; removeExtraLife hides them by moving them to z
 		// -200.
-		pos1.z = posZ =  pos;
+		pos1.z = 0;
 		GameObject.Find("ExtraLifeBars").transform.position = pos1;
 	}
 
 	public virtual void removeExtraLife(){ // remove a vida extra 
 		hasExtraLife = false;
 
-		int pos = -200;
-		float posZ;
-		
 		Vector3 pos1 = GameObject.Find("ExtraLifeBars").transform.position;
-		pos1.z = posZ =  pos;
+		pos1.z = -200;
 		GameObject.Find("ExtraLifeBars").transform.position = pos1;
 	}
 
@@ -925,9 +909,8 @@ public class GameManager : MonoBehaviour{
 		yield return new WaitForSeconds(.2f);
 
 
-		int posX;
 		Vector3 pos1 = GameObject.Find("GameOver").transform.position;
-		pos1.x = posX =  -350;
+		pos1.x = -350;
 		GameObject.Find("GameOver").transform.position = pos1;
 
 
@@ -943,8 +926,6 @@ public class GameManager : MonoBehaviour{
 	public virtual void gameover(){ // metodo chacodo quando acaba o jogo
 
 		pauseAllowed = false;
-
-		int posX;
 
 		GameObject.Destroy(GameObject.Find("Background 2").gameObject);
 
@@ -1029,11 +1010,8 @@ public class GameManager : MonoBehaviour{
 			((TextMesh) GameObject.Find("Text New Best Score 1").GetComponent(typeof(TextMesh))).text = "NEW BEST";
 			((TextMesh) GameObject.Find("Text New Best Score 2").GetComponent(typeof(TextMesh))).text = "SCORE";
 
-			float posZ;
-
-			int pos = -20;
 			Vector3 pos1 = GameObject.Find("scaleMedal").transform.localPosition;
-			pos1.z = posZ =  pos;
+			pos1.z = -20;
 			GameObject.Find("scaleMedal").transform.localPosition = pos1;
 
 			PlayerPrefs.SetInt("NewBest", 1);
@@ -1057,22 +1035,15 @@ public class GameManager : MonoBehaviour{
 
 		((TextMesh) GameObject.Find("currentscoretxt").GetComponent(typeof(TextMesh))).text = score.ToString();
 		
-		int darkPos;
-		
 		Vector3 darkPos1 = GameObject.Find("Dark Backscreen").transform.position;
 		
-		darkPos = 0;
-		darkPos1.x = posX =  darkPos;
+		darkPos1.x = 0;
 		GameObject.Find("Dark Backscreen").transform.position = darkPos1;
 		
 
 	}
 
 	public virtual void saveStats(){ //salva as estatisticas do jogo
-		
-		float posZ;
-		int pos2;
-		
 		
 		int games = PlayerPrefs.GetInt("GamesPlayed");
 		games++;
@@ -1101,15 +1072,13 @@ public class GameManager : MonoBehaviour{
 		if(ave >= avaScore){
 
 
-			pos2 = 180;
 			Quaternion rot = GameObject.Find("arrowAverage").transform.rotation;
 			// This writes the raw quaternion z component, not an angle in degrees.
-			rot.z = posZ =  pos2;
+			rot.z = 180;
 			GameObject.Find("arrowAverage").transform.rotation = rot;
 		}else{
-			pos2 = 0;
 			Quaternion rot = GameObject.Find("arrowAverage").transform.rotation;
-			rot.z = posZ =  pos2;
+			rot.z = 0;
 			GameObject.Find("arrowAverage").transform.rotation = rot;
 		}
 		

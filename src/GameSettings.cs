@@ -48,10 +48,8 @@ using UnityEngine;
 			// Otherwise the counter goes up by one per call, so with a start of 0 the prompt comes
 			// on the ninth call.
 			if (PlayerPrefs.GetInt ("ReviewCount") >= 8 && PlayerPrefs.GetInt ("AppReviewed") == 0) {
-				var y = 0;
-				Vector3 vector3;
-				vector3 = GameObject.Find ("Rate").gameObject.transform.position;
-				vector3.y = y;
+				Vector3 vector3 = GameObject.Find ("Rate").gameObject.transform.position;
+				vector3.y = 0;
 				GameObject.Find ("Rate").gameObject.transform.position = vector3;
 				PlayerPrefs.SetInt ("ReviewCount", 0);
 			} else {

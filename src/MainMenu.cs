@@ -9,11 +9,9 @@ using UnityEngine;
 			// Shown at most once. "AskRemove" is set to 1, and the prompt needs more than 20 games
 			// played with ads still on.
 			if (PlayerPrefs.GetInt ("NoAds") == 0 && PlayerPrefs.GetInt ("GamesPlayed") > 20 && PlayerPrefs.GetInt ("AskRemove") != 1) {
-				var y = 0;
-				Vector3 vector3;
 				// The banner is revealed by moving it to world y 0 and keeping its x and z.
-				vector3 = GameObject.Find ("Remove Ads Banner").transform.position;
-				vector3.y = y;
+				Vector3 vector3 = GameObject.Find ("Remove Ads Banner").transform.position;
+				vector3.y = 0;
 				GameObject.Find ("Remove Ads Banner").transform.position = vector3;
 				PlayerPrefs.SetInt ("AskRemove", 1);
 			}

@@ -241,9 +241,8 @@ public class Missions : MonoBehaviour {
 		// brought forward to z = -85 instead of changing the label.
 		case 36:
 			if (PlayerPrefs.GetInt("AppReviewed") != 1) {
-				int qwe = -85;
 				Vector3 temp = GameObject.Find("Rate Faixa").transform.position;
-				temp.z = qwe;
+				temp.z = -85;
 				GameObject.Find("Rate Faixa").transform.position = temp;
 			}
 			else
@@ -421,10 +420,8 @@ public class Missions : MonoBehaviour {
 	}
 	// CALL GAME OVER ANIMATION
 	public virtual void callGameOver() {
-		GameObject gameover;
-		gameover = GameObject.Find("GameOver").gameObject;
-		Hashtable hash;
-		hash = new Hashtable();
+		GameObject gameover = GameObject.Find("GameOver").gameObject;
+		Hashtable hash = new Hashtable();
 		hash.Add("y", 20);
 		hash.Add("time", 1);
 		hash.Add("easetype", "easeOutBack");
@@ -434,10 +431,8 @@ public class Missions : MonoBehaviour {
 	}
 	// CALL GAME OVER ANIMATION
 	public virtual void callGameOver2() {
-		GameObject gameover;
-		gameover = GameObject.Find("GameOver").gameObject;
-		Hashtable hash;
-		hash = new Hashtable();
+		GameObject gameover = GameObject.Find("GameOver").gameObject;
+		Hashtable hash = new Hashtable();
 		hash.Add("y", 20);
 		hash.Add("time", 1);
 		hash.Add("easetype", "easeOutBack");
@@ -488,8 +483,7 @@ public class Missions : MonoBehaviour {
 			iconColor.a = 0.5f;
 			GameObject.Find("IconChallenge").renderer.material.color = iconColor;
 			txtChallenge.text = "NEW CHALLENGE";
-			Hashtable hash;
-			hash = new Hashtable();
+			Hashtable hash = new Hashtable();
 			hash.Add("y", -55);
 			hash.Add("time", 1);
 			hash.Add("delay",0.5f);
@@ -503,8 +497,7 @@ public class Missions : MonoBehaviour {
 			int currentMission = PlayerPrefs.GetInt("currentMission");
 			if (currentMission <= 35) {
 
-				Hashtable hash2;
-				hash2 = new Hashtable();
+				Hashtable hash2 = new Hashtable();
 				hash2.Add("y", -55);
 				hash2.Add("time", 0.5f);
 				hash2.Add("delay",0.5f);
@@ -528,8 +521,7 @@ public class Missions : MonoBehaviour {
 	}
 	// BACK DOWN LOAD SCENE
 	public virtual void backDownLoad() {
-		Hashtable hash;
-		hash = new Hashtable();
+		Hashtable hash = new Hashtable();
 		hash.Add("y", -205);
 		hash.Add("time", 1);
 		hash.Add("delay", 1);
@@ -539,8 +531,7 @@ public class Missions : MonoBehaviour {
 	}
 	// BACK DOWN LOAD SCENE
 	public virtual void backDownLoad2() {
-		Hashtable hash;
-		hash = new Hashtable();
+		Hashtable hash = new Hashtable();
 		hash.Add("y", -205);
 		hash.Add("time", 1);
 		hash.Add("delay", 0.5f);
@@ -554,8 +545,7 @@ public class Missions : MonoBehaviour {
 	}
 	// BACK DOWN GAME OVER
 	public virtual void backDown() {
-		Hashtable hash;
-		hash = new Hashtable();
+		Hashtable hash = new Hashtable();
 		hash.Add("y", -205);
 		hash.Add("time", 0.7f);
 		hash.Add("easetype", "easeInBack");
@@ -581,8 +571,7 @@ public class Missions : MonoBehaviour {
 				// the celebration still counts the challenge as done and moves the chain on.
 				PlayerPrefs.SetInt("mGetStar", 1);
 				PlayerPrefs.SetInt("currentMission", 2);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -618,8 +607,7 @@ public class Missions : MonoBehaviour {
 			if (GM.getScore() >= 10) {
 				PlayerPrefs.SetInt("mScore10", 1);
 				PlayerPrefs.SetInt("currentMission", 3);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -648,16 +636,13 @@ public class Missions : MonoBehaviour {
 	/// Counts across games. The saved total plus this run's red kills must reach 50.
 	/// </summary>
 	public virtual void checkDestroy50Red(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count")  + GM.redCount;
+		int count = PlayerPrefs.GetInt("m3Count")  + GM.redCount;
 		if(PlayerPrefs.GetInt("mDestroy50Red") == 0) {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 RED";
 				PlayerPrefs.SetInt("mDestroy50Red", 1);
 				PlayerPrefs.SetInt("currentMission", 4);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -695,8 +680,7 @@ public class Missions : MonoBehaviour {
 			if (GM.gotDoublePoints) {
 				PlayerPrefs.SetInt("mGetDoublePoints", 1);
 				PlayerPrefs.SetInt("currentMission", 5);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -734,8 +718,7 @@ public class Missions : MonoBehaviour {
 				// The counter is reset before the tween starts, so the next challenge sees 0 even
 				// if the celebration is interrupted.
 				PlayerPrefs.SetInt("m3Count", 0);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -763,16 +746,13 @@ public class Missions : MonoBehaviour {
 	}
 	
 	public virtual void checkDestroy50Squares(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count")  + GM.squareCount;
+		int count = PlayerPrefs.GetInt("m3Count")  + GM.squareCount;
 		if(PlayerPrefs.GetInt("mDestroy50Squares") == 0) {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 \n SQUARES";
 				PlayerPrefs.SetInt("mDestroy50Squares", 1);
 				PlayerPrefs.SetInt("currentMission", 7);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -804,8 +784,7 @@ public class Missions : MonoBehaviour {
 			if (GM.gotReverse) {
 				PlayerPrefs.SetInt("mGetReverse", 1);
 				PlayerPrefs.SetInt("currentMission", 8);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -834,8 +813,7 @@ public class Missions : MonoBehaviour {
 			if (GM.getLevel() >= 5) {
 				PlayerPrefs.SetInt("mReachLevel5", 1);
 				PlayerPrefs.SetInt("currentMission", 9);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -860,16 +838,13 @@ public class Missions : MonoBehaviour {
 		StartCoroutine(animateComplete("DESTROY 25 \n IN SLOW", 130));		
 	}
 	public virtual void checkDestroy25Slow(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count")  + GM.slowCount;
+		int count = PlayerPrefs.GetInt("m3Count")  + GM.slowCount;
 		if(PlayerPrefs.GetInt("mDestroy25Slow") == 0) {
 			if (count >= 25) {
 				txtChallenge.text = "DESTROY 25 \n IN SLOW";
 				PlayerPrefs.SetInt("mDestroy25Slow", 1);
 				PlayerPrefs.SetInt("currentMission", 10);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -901,8 +876,7 @@ public class Missions : MonoBehaviour {
 			if (GM.gotExtraLife) {
 				PlayerPrefs.SetInt("mGetExtraLife", 1);
 				PlayerPrefs.SetInt("currentMission", 11);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -932,8 +906,7 @@ public class Missions : MonoBehaviour {
 			if (((GameManager)GameObject.Find("Manager").GetComponent(typeof(GameManager))).getScore() >= 30) {
 				PlayerPrefs.SetInt("mScore30", 1);
 				PlayerPrefs.SetInt("currentMission", 12);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -958,16 +931,13 @@ public class Missions : MonoBehaviour {
 		StartCoroutine(animateComplete("DESTROY 50 BLUE", 130));		
 	}
 	public virtual void checkDestroy50Blue(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count")  + GM.blueCount;
+		int count = PlayerPrefs.GetInt("m3Count")  + GM.blueCount;
 		if(PlayerPrefs.GetInt("mDestroy50Blue") == 0) {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 BLUE";
 				PlayerPrefs.SetInt("mDestroy50Blue", 1);
 				PlayerPrefs.SetInt("currentMission", 13);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -995,16 +965,13 @@ public class Missions : MonoBehaviour {
 		StartCoroutine(animateComplete("GET 5 STARS", 130));		
 	}
 	public virtual void checkGet5Stars(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count") + GM.starCount;
+		int count = PlayerPrefs.GetInt("m3Count") + GM.starCount;
 		if(PlayerPrefs.GetInt("mGet5Stars") == 0) {
 			if (count >= 5) {
 				txtChallenge.text = "GET 5 STARS";
 				PlayerPrefs.SetInt("mGet5Stars", 1);
 				PlayerPrefs.SetInt("currentMission", 14);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1043,8 +1010,7 @@ public class Missions : MonoBehaviour {
 				PlayerPrefs.SetInt("mPlay10Games", 1);
 				PlayerPrefs.SetInt("currentMission", 15);
 				PlayerPrefs.SetInt("m3Count", 0);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1071,16 +1037,13 @@ public class Missions : MonoBehaviour {
 		StartCoroutine(animateComplete("DESTROY 50 \n CIRCLES", 130));		
 	}
 	public virtual void checkDestroy50Circles(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count")  + GM.circleCount;
+		int count = PlayerPrefs.GetInt("m3Count")  + GM.circleCount;
 		if(PlayerPrefs.GetInt("mDestroy50Circles") == 0) {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 \n CIRCLES";
 				PlayerPrefs.SetInt("mDestroy50Circles", 1);
 				PlayerPrefs.SetInt("currentMission", 16);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1112,8 +1075,7 @@ public class Missions : MonoBehaviour {
 			if (GM.gotSlow) {
 				PlayerPrefs.SetInt("mGetSlow", 1);
 				PlayerPrefs.SetInt("currentMission", 17);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1142,8 +1104,7 @@ public class Missions : MonoBehaviour {
 			if (GM.getLevel() >= 7) {
 				PlayerPrefs.SetInt("mReachLevel7", 1);
 				PlayerPrefs.SetInt("currentMission", 18);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1168,16 +1129,13 @@ public class Missions : MonoBehaviour {
 		StartCoroutine(animateComplete("DESTROY 25 \n IN MASTER", 130));		
 	}
 	public virtual void checkDestroy25Master(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count")  + GM.masterCount;
+		int count = PlayerPrefs.GetInt("m3Count")  + GM.masterCount;
 		if(PlayerPrefs.GetInt("mDestroy25Master") == 0) {
 			if (count >= 25) {
 				txtChallenge.text = "DESTROY 25 \n IN MASTER";
 				PlayerPrefs.SetInt("mDestroy25Master", 1);
 				PlayerPrefs.SetInt("currentMission", 19);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1212,8 +1170,7 @@ public class Missions : MonoBehaviour {
 			if (GM.starCount == 0) {
 				PlayerPrefs.SetInt("mGetNoStar", 1);
 				PlayerPrefs.SetInt("currentMission", 20);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1242,8 +1199,7 @@ public class Missions : MonoBehaviour {
 			if (GM.getScore() >= 50) {
 				PlayerPrefs.SetInt("mScore50", 1);
 				PlayerPrefs.SetInt("currentMission", 21);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1272,16 +1228,13 @@ public class Missions : MonoBehaviour {
 	/// saved plus 20 + 5 + 3 this run gives 98, so the label shows "DESTROY 2".
 	/// </summary>
 	public virtual void checkDestroy100(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count") + GM.redCount + GM.blueCount + GM.yellowCount;
+		int count = PlayerPrefs.GetInt("m3Count") + GM.redCount + GM.blueCount + GM.yellowCount;
 		if(PlayerPrefs.GetInt("mDestroy100") == 0) {
 			if (count >= 100) {
 				txtChallenge.text = "DESTROY 100";
 				PlayerPrefs.SetInt("mDestroy100", 1);
 				PlayerPrefs.SetInt("currentMission", 22);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1313,8 +1266,7 @@ public class Missions : MonoBehaviour {
 			if (GM.gotMaster) {
 				PlayerPrefs.SetInt("mGetMaster", 1);
 				PlayerPrefs.SetInt("currentMission", 23);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1343,8 +1295,7 @@ public class Missions : MonoBehaviour {
 			if (GM.getLevel() >= 8) {
 				PlayerPrefs.SetInt("mReachLevel8", 1);
 				PlayerPrefs.SetInt("currentMission", 24);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1369,16 +1320,13 @@ public class Missions : MonoBehaviour {
 		StartCoroutine(animateComplete("DESTROY 50 \n YELLOW", 130));		
 	}
 	public virtual void checkDestroy50Yellow(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count")  + GM.yellowCount;
+		int count = PlayerPrefs.GetInt("m3Count")  + GM.yellowCount;
 		if(PlayerPrefs.GetInt("mDestroy50Yellow") == 0) {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 \n YELLOW";
 				PlayerPrefs.SetInt("mDestroy50Yellow", 1);
 				PlayerPrefs.SetInt("currentMission", 25);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1410,16 +1358,13 @@ public class Missions : MonoBehaviour {
 	/// game.
 	/// </summary>
 	public virtual void checkGet3Stars(){
-		int count;
-		count = default(int);
-		count =  GM.starCount;
+		int count =  GM.starCount;
 		if(PlayerPrefs.GetInt("mGet3Stars") == 0) {
 			if (count >= 3) {
 				txtChallenge.text = "GET 3 STARS \n IN 1 GAME";
 				PlayerPrefs.SetInt("mGet3Stars", 1);
 				PlayerPrefs.SetInt("currentMission", 26);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1448,8 +1393,7 @@ public class Missions : MonoBehaviour {
 			if (GM.getScore() >= 60) {
 				PlayerPrefs.SetInt("mScore60", 1);
 				PlayerPrefs.SetInt("currentMission", 27);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1474,16 +1418,13 @@ public class Missions : MonoBehaviour {
 		StartCoroutine(animateComplete("DESTROY 50 \n TRIANGLES", 130));		
 	}
 	public virtual void checkDestroy50Triangles(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count")  + GM.triangleCount;
+		int count = PlayerPrefs.GetInt("m3Count")  + GM.triangleCount;
 		if(PlayerPrefs.GetInt("mDestroy50Triangles") == 0) {
 			if (count >= 50) {
 				txtChallenge.text = "DESTROY 50 \n TRIANGLES";
 				PlayerPrefs.SetInt("mDestroy50Triangles", 1);
 				PlayerPrefs.SetInt("currentMission", 28);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1516,8 +1457,7 @@ public class Missions : MonoBehaviour {
 			if (GM.reverse2 >= 2) {
 				PlayerPrefs.SetInt("mGetReverse2", 1);
 				PlayerPrefs.SetInt("currentMission", 29);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1546,8 +1486,7 @@ public class Missions : MonoBehaviour {
 			if (GM.getLevel() >= 9) {
 				PlayerPrefs.SetInt("mReachLevel9", 1);
 				PlayerPrefs.SetInt("currentMission", 30);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1572,16 +1511,13 @@ public class Missions : MonoBehaviour {
 		StartCoroutine(animateComplete("DESTROY 25 \n IN REVERSE", 130));		
 	}
 	public virtual void checkDestroy25Reverse(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count")  + GM.reverseCount;
+		int count = PlayerPrefs.GetInt("m3Count")  + GM.reverseCount;
 		if(PlayerPrefs.GetInt("mDestroy25Reverse") == 0) {
 			if (count >= 25) {
 				txtChallenge.text = "DESTROY 25 \n IN REVERSE";
 				PlayerPrefs.SetInt("mDestroy25Reverse", 1);
 				PlayerPrefs.SetInt("currentMission", 31);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1613,8 +1549,7 @@ public class Missions : MonoBehaviour {
 			if (GM.getScore() >= 75) {
 				PlayerPrefs.SetInt("mScore75", 1);
 				PlayerPrefs.SetInt("currentMission", 32);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1642,16 +1577,13 @@ public class Missions : MonoBehaviour {
 	/// Same combined colour count as checkDestroy100, with a goal of 500.
 	/// </summary>
 	public virtual void checkDestroy500(){
-		int count;
-		count = default(int);
-		count = PlayerPrefs.GetInt("m3Count") + GM.redCount + GM.blueCount + GM.yellowCount;
+		int count = PlayerPrefs.GetInt("m3Count") + GM.redCount + GM.blueCount + GM.yellowCount;
 		if(PlayerPrefs.GetInt("mDestroy500") == 0) {
 			if (count >= 500) {
 				txtChallenge.text = "DESTROY 500";
 				PlayerPrefs.SetInt("mDestroy500", 1);
 				PlayerPrefs.SetInt("currentMission", 33);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1683,8 +1615,7 @@ public class Missions : MonoBehaviour {
 			if (GM.getLevel() >= 10) {
 				PlayerPrefs.SetInt("mReachLevel10", 1);
 				PlayerPrefs.SetInt("currentMission", 34);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1716,8 +1647,7 @@ public class Missions : MonoBehaviour {
 			if (GM.extraLife3 >= 3) {
 				PlayerPrefs.SetInt("mExtraLife3", 1);
 				PlayerPrefs.SetInt("currentMission", 35);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");
@@ -1748,8 +1678,7 @@ public class Missions : MonoBehaviour {
 				// 36 marks the chain as finished. checkMissions then skips straight to game over, and
 				// newChallenge restarts without the panel.
 				PlayerPrefs.SetInt("currentMission", 36);
-				Hashtable hash;
-				hash = new Hashtable();
+				Hashtable hash = new Hashtable();
 				hash.Add("y", -55);
 				hash.Add("time", 0.8f);
 				hash.Add("easetype", "easeOutBack");

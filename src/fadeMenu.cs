@@ -12,10 +12,8 @@ public class fadeMenu : MonoBehaviour {
 	/// removes this menu object.
 	/// </summary>
 	public virtual void Start () {
-		GameObject coisa;
-		Hashtable parametros;
-		coisa = GameObject.Find("Wall").gameObject;
-		parametros = new Boo.Lang.Hash();
+		GameObject coisa = GameObject.Find("Wall").gameObject;
+		Hashtable parametros = new Boo.Lang.Hash();
 		parametros.Add("a", 0);
 		parametros.Add("time", 1.5F);
 		parametros.Add("OnComplete", "go");

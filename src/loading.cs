@@ -87,11 +87,10 @@ public class loading : MonoBehaviour
                 (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "Have a \n nice day!";
                 // The same z value is used in every branch; only the quad picked changes which one
                 // moves.
-                int zII = 550;
                 // Vector3 is a struct, so the position is copied, edited and written back;
                 // assigning to transform.position.z directly does not compile.
                 Vector3 vectoruaoZII = GameObject.Find("Quad 1").transform.position;
-                vectoruaoZII.z = zII;
+                vectoruaoZII.z = 550;
                 GameObject.Find("Quad 1").transform.position = vectoruaoZII;
             }
             else
@@ -100,18 +99,16 @@ public class loading : MonoBehaviour
                 {
                     (GameObject.Find("textNextChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "Hey You!";
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "Smile!";
-                    int zII = 550;
                     Vector3 vectoruaoZII = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZII.z = zII;
+                    vectoruaoZII.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZII;
                 }
                 else
                 {
                     (GameObject.Find("textNextChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "Hey You!";
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "Thanks \n for playing!";
-                    int zII = 550;
                     Vector3 vectoruaoZII = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII.z = zII;
+                    vectoruaoZII.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII;
                 }
             }
@@ -127,9 +124,8 @@ public class loading : MonoBehaviour
                 case 0:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET A STAR";
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
-                    int zII = 550;
                     Vector3 vectoruaoZII = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZII.z = zII;
+                    vectoruaoZII.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZII;
                     return;
 
@@ -137,9 +133,8 @@ public class loading : MonoBehaviour
 
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET A STAR";
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
-                    int zII1 = 550;
                     Vector3 vectoruaoZII1 = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZII1.z = zII1;
+                    vectoruaoZII1.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZII1;
 
 
@@ -148,27 +143,24 @@ public class loading : MonoBehaviour
                 case 2:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "SCORE 10";
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
-                    int zII2 = 550;
                     Vector3 vectoruaoZII2 = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZII2.z = zII2;
+                    vectoruaoZII2.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZII2;
 
                     return;
 
                 case 3:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 50 \n RED";
-                    int zII3 = 550;
                     Vector3 vectoruaoZII3 = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII3.z = zII3;
+                    vectoruaoZII3.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII3;
 
                     return;
 
                 case 4:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET DOUBLE \n POINTS";
-                    int zIII = 550;
                     Vector3 vectoruaoZIII = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZIII.z = zIII;
+                    vectoruaoZIII.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZIII;
 
                     return;
@@ -176,18 +168,16 @@ public class loading : MonoBehaviour
                 case 5:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "PLAY 5 GAMES";
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
-                    int zII4 = 550;
                    Vector3 vectoruaoZII4 = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZII4.z = zII4;
+                    vectoruaoZII4.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZII4;
 
                     return;
 
                 case 6:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 50 \n SQUARES";
-                    int zII5 = 550;
                     Vector3 vectoruaoZII5 = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII5.z = zII5;
+                    vectoruaoZII5.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII5;
 
                     return;
@@ -195,36 +185,32 @@ public class loading : MonoBehaviour
                 case 7:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "Get Reverse";
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
-                    int zII6 = 550;
                     Vector3 vectoruaoZII6 = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZII6.z = zII6;
+                    vectoruaoZII6.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZII6;
 
                     return;
 
                 case 8:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "Reach Level 5";
-                    int zIV = 550;
                     Vector3 vectoruaoZIV = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZIV.z = zIV;
+                    vectoruaoZIV.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZIV;
 
                     return;
 
                 case 9:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 25 \n IN SLOW";
-                    int zII7 = 550;
                     Vector3 vectoruaoZII7 = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII7.z = zII7;
+                    vectoruaoZII7.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII7;
 
                     return;
 
                 case 10:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET EXTRA LIFE";
-                    int zII8 = 550;
                     Vector3 vectoruaoZII8 = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZII8.z = zII8;
+                    vectoruaoZII8.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZII8;
 
                     return;
@@ -232,26 +218,23 @@ public class loading : MonoBehaviour
                 case 11:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "SCORE 30";
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
-                    int zIII9 = 550;
                     Vector3 vectoruaoZIII9 = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZIII9.z = zIII9;
+                    vectoruaoZIII9.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZIII9;
                     return;
 
                 case 12:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 50 \n BLUE";
-                    int zII10 = 550;
                     Vector3 vectoruaoZII10 = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII10.z = zII10;
+                    vectoruaoZII10.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII10;
 
                     return;
 
                 case 13:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET 5 STARS";
-                    int zV = 550;
                     Vector3 vectoruaoZV = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZV.z = zV;
+                    vectoruaoZV.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZV;
                    
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
@@ -259,35 +242,31 @@ public class loading : MonoBehaviour
 
                 case 14:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "PLAY 10 GAMES";
-                    int zVI = 550;
                     Vector3 vectoruaoZVI = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZVI.z = zVI;
+                    vectoruaoZVI.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZVI;
                     return;
 
                 case 15:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 50 \n CIRCLES";
-                    int zII11 = 550;
                     Vector3 vectoruaoZII11 = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII11.z = zII11;
+                    vectoruaoZII11.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII11;
 
                     return;
 
                 case 16:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET SLOW";
-                    int zVII = 550;
                     Vector3 vectoruaoZVII = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZVII.z = zVII;
+                    vectoruaoZVII.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZVII;
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
                     return;
 
                 case 17:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "REACH LEVEL 7";
-                    int zVIII = 550;
                     Vector3 vectoruaoZVIII = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZVIII.z = zVIII;
+                    vectoruaoZVIII.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZVIII;
 
                     return;
@@ -295,9 +274,8 @@ public class loading : MonoBehaviour
 
                 case 18:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 25 \n IN MASTER";
-                    int zII12 = 550;
                     Vector3 vectoruaoZII12 = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII12.z = zII12;
+                    vectoruaoZII12.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII12;
 
                     return;
@@ -305,9 +283,8 @@ public class loading : MonoBehaviour
 
                 case 19:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET NO STARS";
-                    int zIX = 550;
                     Vector3 vectoruaoZIX = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZIX.z = zIX;
+                    vectoruaoZIX.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZIX;
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
                     return;
@@ -315,9 +292,8 @@ public class loading : MonoBehaviour
 
                 case 20:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "SCORE 50";
-                    int zX = 550;
                     Vector3 vectoruaoZX = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZX.z = zX;
+                    vectoruaoZX.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZX;
 
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
@@ -325,9 +301,8 @@ public class loading : MonoBehaviour
 
                 case 21:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 100";
-                    int zXI = 550;
                     Vector3 vectoruaoZXI = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZXI.z = zXI;
+                    vectoruaoZXI.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZXI;
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
                     return;
@@ -335,9 +310,8 @@ public class loading : MonoBehaviour
 
                 case 22:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET MASTER";
-                    int zXII = 550;
                     Vector3 vectoruaoZXII = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZXII.z = zXII;
+                    vectoruaoZXII.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZXII;
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
                     return;
@@ -345,9 +319,8 @@ public class loading : MonoBehaviour
 
                 case 23:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "REACH LEVEL 8";
-                    int zXIII = 550;
                     Vector3 vectoruaoZXIII = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZXIII.z = zXIII;
+                    vectoruaoZXIII.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZXIII;
 
                     return;
@@ -355,9 +328,8 @@ public class loading : MonoBehaviour
 
                 case 24:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 50 \n YELLOW";
-                    int zII13 = 550;
                     Vector3 vectoruaoZII13 = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII13.z = zII13;
+                    vectoruaoZII13.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII13;
 
                     return;
@@ -365,27 +337,24 @@ public class loading : MonoBehaviour
 
                 case 25:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET 3 STARS \n IN 1 GAME";
-                    int zXIV = 550;
                     Vector3 vectoruaoZXIV = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZXIV.z = zXIV;
+                    vectoruaoZXIV.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZXIV;
                     return;
 
 
                 case 26:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "SCORE 60";
-                    int zXV = 550;
                     Vector3 vectoruaoZXV = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZXV.z = zXV;
+                    vectoruaoZXV.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZXV;
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
                     return;
 
                 case 27:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 50 \n TRIANGLES";
-                    int zII14 = 550;
                     Vector3 vectoruaoZII14 = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII14.z = zII14;
+                    vectoruaoZII14.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII14;
 
                     return;
@@ -393,9 +362,8 @@ public class loading : MonoBehaviour
 
                 case 28:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET REVERSE \n TWICE";
-                    int zXVI = 550;
                     Vector3 vectoruaoZXVI = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZXVI.z = zXVI;
+                    vectoruaoZXVI.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZXVI;
 
                     return;
@@ -403,9 +371,8 @@ public class loading : MonoBehaviour
 
                 case 29:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "REACH LEVEL 9";
-                    int zXVII = 550;
                     Vector3 vectoruaoZXVII = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZXVII.z = zXVII;
+                    vectoruaoZXVII.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZXVII;
 
                     return;
@@ -413,9 +380,8 @@ public class loading : MonoBehaviour
 
                 case 30:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 25 \n IN REVERSE";
-                    int zII15 = 550;
                     Vector3 vectoruaoZII15 = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZII15.z = zII15;
+                    vectoruaoZII15.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZII15;
 
                     return;
@@ -423,9 +389,8 @@ public class loading : MonoBehaviour
 
                 case 31:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "SCORE 75";
-                    int zXVIII = 550;
                     Vector3 vectoruaoZXVIII = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZXVIII.z = zXVIII;
+                    vectoruaoZXVIII.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZXVIII;
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
                     return;
@@ -433,35 +398,31 @@ public class loading : MonoBehaviour
 
                 case 32:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "DESTROY 500";
-                    int zXIX = 550;
                     Vector3 vectoruaoZXIX = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZXIX.z = zXIX;
+                    vectoruaoZXIX.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZXIX;
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
                     return;
 
                 case 33:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "REACH LEVEL 10";
-                    int zXX = 550;
                     Vector3 vectoruaoZXX = GameObject.Find("Quad 3").transform.position;
-                    vectoruaoZXX.z = zXX;
+                    vectoruaoZXX.z = 550;
                     GameObject.Find("Quad 3").transform.position = vectoruaoZXX;
 
                     return;
 
                 case 34:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "GET 3 \n EXTRA LIVES";
-                    int zXXI = 550;
                     Vector3 vectoruaoZXXI = GameObject.Find("Quad 1").transform.position;
-                    vectoruaoZXXI.z = zXXI;
+                    vectoruaoZXXI.z = 550;
                     GameObject.Find("Quad 1").transform.position = vectoruaoZXXI;
 
                     return;
                 case 35:
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).text = "SCORE 100";
-                    int zXXII = 550;
                     Vector3 vectoruaoZXXII = GameObject.Find("Quad 2").transform.position;
-                    vectoruaoZXXII.z = zXXII;
+                    vectoruaoZXXII.z = 550;
                     GameObject.Find("Quad 2").transform.position = vectoruaoZXXII;
                     (GameObject.Find("textLoadingChallenge").GetComponent(typeof(TextMesh)) as TextMesh).fontSize = 110;
                     return;

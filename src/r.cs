@@ -24,8 +24,7 @@ public class r : MonoBehaviour {
 	/// gives blue, and every value lands in one branch.
 	/// </summary>
 	public virtual void changeColor () {
-		float number;
-		number = Random.Range(0, 1F);
+		float number = Random.Range(0, 1F);
 		if (number<=0.33F) {
 			renderer.material.color = Color.red;
 		}
