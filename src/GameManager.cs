@@ -208,8 +208,8 @@ public class GameManager : MonoBehaviour{
 
 		// Pieces already falling are told to re-evaluate against the new rule.
 		GameObject[] objects = GameObject.FindGameObjectsWithTag("piece"); // pega todos o spiece 
-		foreach (GameObject ua in objects){
-            ua.SendMessage("checkBornOnRule", SendMessageOptions.DontRequireReceiver);
+		foreach (GameObject piece in objects){
+            piece.SendMessage("checkBornOnRule", SendMessageOptions.DontRequireReceiver);
         }
 	}
 
@@ -293,8 +293,8 @@ public class GameManager : MonoBehaviour{
 		previousRule.y = rule.y;
 
 		GameObject[] objects = GameObject.FindGameObjectsWithTag("piece");
-		foreach (GameObject ua in objects){
-            ua.SendMessage("checkBornOnRule", SendMessageOptions.DontRequireReceiver);
+		foreach (GameObject piece in objects){
+            piece.SendMessage("checkBornOnRule", SendMessageOptions.DontRequireReceiver);
         }
 
 	}
@@ -580,9 +580,9 @@ public class GameManager : MonoBehaviour{
 				countDoubleScore = 0;
 				
 				GameObject[] objects = GameObject.FindGameObjectsWithTag("piece");
-				foreach (GameObject ua in objects){
+				foreach (GameObject piece in objects){
 					// Undoes the speedDown sent to pieces in slowTime.
-					ua.SendMessage("speedUp", SendMessageOptions.DontRequireReceiver);
+					piece.SendMessage("speedUp", SendMessageOptions.DontRequireReceiver);
 				}
 			}
 		}else if(oneRule == true){
@@ -804,8 +804,8 @@ public class GameManager : MonoBehaviour{
 
 
 		GameObject[] objects = GameObject.FindGameObjectsWithTag("piece");
-		foreach (GameObject ua in objects){
-			ua.SendMessage("speedDown", SendMessageOptions.DontRequireReceiver);
+		foreach (GameObject piece in objects){
+			piece.SendMessage("speedDown", SendMessageOptions.DontRequireReceiver);
 		}
 
 		slowDown = true;
@@ -892,16 +892,16 @@ public class GameManager : MonoBehaviour{
 	public virtual void invertObjectSpeed(){ //inverte a velodidade das pecas
 
 		GameObject[] objects = GameObject.FindGameObjectsWithTag("piece");
-		foreach (GameObject ua in objects){
-			ua.SendMessage("invertSpeed", SendMessageOptions.DontRequireReceiver);
+		foreach (GameObject piece in objects){
+			piece.SendMessage("invertSpeed", SendMessageOptions.DontRequireReceiver);
 		}
 	}
 
 	public virtual IEnumerator restart(){ //metodo demorado para o inicio da animaco de mudanca de estado
 
 		GameObject[] objects = GameObject.FindGameObjectsWithTag("piece");
-		foreach (GameObject ua in objects){
-			ua.SendMessage("gameOverDestroy", SendMessageOptions.DontRequireReceiver);
+		foreach (GameObject piece in objects){
+			piece.SendMessage("gameOverDestroy", SendMessageOptions.DontRequireReceiver);
 		}
 
 		// Gives pieces time to play their destroy before the game-over panel slides in and the
@@ -1026,8 +1026,8 @@ public class GameManager : MonoBehaviour{
 		// Every object in the scene is offered gameOverDestroy; the ones without that method
 		// ignore it.
 		GameObject[] gos = (GameObject[])GameObject.FindObjectsOfType(typeof(GameObject));
-		foreach (GameObject ua in gos){
-			ua.SendMessage("gameOverDestroy", SendMessageOptions.DontRequireReceiver);
+		foreach (GameObject go in gos){
+			go.SendMessage("gameOverDestroy", SendMessageOptions.DontRequireReceiver);
 		}
 		
 	

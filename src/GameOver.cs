@@ -24,8 +24,8 @@ using UnityEngine;
 			iTween.FadeTo (textAgainText, iTween.Hash ("a", 0));
 			var textPlayText = GameObject.Find ("TextPlay").gameObject;
 			iTween.FadeTo (textPlayText, iTween.Hash ("a", 0));
-			var textMeneText = GameObject.Find ("TextMenu").gameObject;
-			iTween.FadeTo (textMeneText, iTween.Hash ("a", 0));
+			var textMenuText = GameObject.Find ("TextMenu").gameObject;
+			iTween.FadeTo (textMenuText, iTween.Hash ("a", 0));
 		}
 		
 		public virtual void  Update (){}
@@ -37,15 +37,13 @@ using UnityEngine;
 		public virtual void  animateGameOver (){
 			var currentScoreText = GameObject.Find ("currentscoretxt").gameObject;
 			iTween.FadeTo (currentScoreText, iTween.Hash ("a", 1, "time", 0.5f));
-			var currentScoreText2 = GameObject.Find ("currentscoretxt").gameObject;
 			// The "x" values are local positions because "isLocal" is true. The score text ends at
 			// x 0, while best and average end at x 0.13.
-			iTween.MoveTo (currentScoreText2, iTween.Hash ("x", 0, "time", 0.5f, "isLocal", true));
+			iTween.MoveTo (currentScoreText, iTween.Hash ("x", 0, "time", 0.5f, "isLocal", true));
 			
 			var bestScoreText = GameObject.Find ("bestscoretxt").gameObject;
 			iTween.FadeTo (bestScoreText, iTween.Hash ("a", 1, "time", 0.5f, "delay", 0.2f));
-			var bestScoreText2 = GameObject.Find ("bestscoretxt").gameObject;
-			iTween.MoveTo (bestScoreText2, iTween.Hash ("x", 0.13f, "time", 0.5f, "delay", 0.2f, "isLocal", true));
+			iTween.MoveTo (bestScoreText, iTween.Hash ("x", 0.13f, "time", 0.5f, "delay", 0.2f, "isLocal", true));
 			
 			var medalImageScale = GameObject.Find ("scaleMedal").gameObject;
 			iTween.ScaleTo (medalImageScale, iTween.Hash ("x", 1, "y", 1, "time", 0.3f, "delay", 0.2f, "easetype", "spring", "isLocal", true));
@@ -60,8 +58,7 @@ using UnityEngine;
 			// Average Score
 			var averageScoreText = GameObject.Find ("averagetxt").gameObject;
 			iTween.FadeTo (averageScoreText, iTween.Hash ("a", 1, "time", 0.5f, "delay", 0.4f));
-			var averageScoreText2 = GameObject.Find ("averagetxt").gameObject;
-			iTween.MoveTo (averageScoreText2, iTween.Hash ("x", 0.13f, "time", 0.5f, "delay", 0.4f, "isLocal", true));
+			iTween.MoveTo (averageScoreText, iTween.Hash ("x", 0.13f, "time", 0.5f, "delay", 0.4f, "isLocal", true));
 			
 			// TextPlay
 			var textPlay = GameObject.Find ("TextPlay").gameObject;

@@ -14,13 +14,13 @@ public class positionHeader : MonoBehaviour
     {
         // Example: for a 0.5625 (9:16) aspect, 90 / 0.5625 = 160. Wider screens give smaller
         // values and are clamped to 135.
-        int zV = (int)(90f / Camera.main.aspect);
-        if (zV < 135)
+        int size = (int)(90f / Camera.main.aspect);
+        if (size < 135)
         {
-            zV = 135;
+            size = 135;
         }
 
-        Camera.main.orthographicSize = zV;
+        Camera.main.orthographicSize = size;
         // Set after orthographicSize, because ViewportToWorldPoint depends on the camera size.
         this.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.51f, 0.913f, 85));
         // A y just below 0 places the bar slightly beneath the bottom edge of the screen.

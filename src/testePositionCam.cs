@@ -13,12 +13,12 @@ public class testePositionCam : MonoBehaviour
     {
         // Example: 90 / 0.5625 = 160, which stays above the 150 floor. A 0.75 aspect gives 120,
         // which becomes 150.
-        int zV = (int)(90f / Camera.main.aspect);
-        if (zV < 150)
+        int size = (int)(90f / Camera.main.aspect);
+        if (size < 150)
         {
-            zV = 150;
+            size = 150;
         }
-        Camera.main.orthographicSize = zV;
+        Camera.main.orthographicSize = size;
         this.transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.5f, 0.995f, 2));
         // Down Bar, Left Bar and Right Bar must all exist, otherwise Find returns null and the
         // call throws.
