@@ -5,10 +5,6 @@ public class ChangeTexture : MonoBehaviour
 {
     public Texture2D textureDefault;
     public Texture2D textureSecondary;
-    public ChangeTexture()
-    {
-    }
-
     public virtual void Start()
     {
         

@@ -2,9 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class checkAds : MonoBehaviour {
-	public checkAds () {
-	}
-
 	/// <summary>
 	/// Looks up the object named GameSettings each time, so that object must exist in the scene.
 	/// </summary>

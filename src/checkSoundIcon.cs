@@ -2,9 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class checkSoundIcon : MonoBehaviour {
-	public checkSoundIcon () {
-	}
-
 	/// <summary>
 	/// Shows the default texture while sound is on and the secondary one when it is off; needs a
 	/// ChangeTexture on this object.

@@ -6,9 +6,6 @@ public class customText : MonoBehaviour {
 	
 	public string text2;
 	
-	public customText () {
-	}
-
 	/// <summary>
 	/// The two labels are joined with a space and a line break, then drawn at font size 125.
 	/// </summary>

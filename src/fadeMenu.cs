@@ -3,9 +3,6 @@ using System.Collections;
 
 [System.Serializable]
 public class fadeMenu : MonoBehaviour {
-	public fadeMenu () {
-	}
-
 
 	/// <summary>
 	/// Fades the Wall object to fully transparent over 1.5 seconds; iTween then calls go, which

@@ -2,9 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class furnace :  MonoBehaviour {
-	public furnace () {
-	}
-	
 	public virtual void  Start () {
 	}
 	

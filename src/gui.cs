@@ -11,9 +11,6 @@ public class gui : MonoBehaviour {
 	
 	public Texture btnTexture;
 	
-	public gui () {
-	}
-
 	public virtual void Start () {
 		guiON = false;
 	}

@@ -12,9 +12,6 @@ public class loader : MonoBehaviour {
 	
 	public float previousPitch;
 	
-	public loader () {
-	}
-
 
 	public virtual void Start () {
 		gSettings = (GameSettings)GameObject.Find("GameSettings").GetComponent(typeof(GameSettings));

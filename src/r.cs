@@ -2,9 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class r : MonoBehaviour {
-	public r () {
-	}
-
 	public virtual void Start () {
 	}
 
