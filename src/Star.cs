@@ -108,10 +108,10 @@ public class Star : MonoBehaviour {
 				GM.invertSpawn();
 			}else if (randPowerup >= 0.5 && randPowerup < 0.75) {
 				calltutorial(3);
-				GM.startDoubleScore();										//duplicar a pontuaÃ§ao
+				GM.startDoubleScore();										//duplicar a pontuação
 			}else if (randPowerup >= 0.75) {
 				calltutorial(4);
-				GM.setOneRule();											//adicionar sÃ2 uma forma
+				GM.setOneRule();											//adicionar só uma forma
 			}
 		}else{
 			if(randPowerup < 0.2) {		//slowTime
