@@ -90,7 +90,7 @@ public class ButtonsMenu : MonoBehaviour
     {
         if (gSettings.soundOn)
         {
-            ((AudioSource)GameObject.Find("Click").GetComponent(typeof(AudioSource))).audio.Play();
+            ((AudioSource)GameObject.Find("Click").GetComponent(typeof(AudioSource))).Play();
         }
     }
     

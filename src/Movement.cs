@@ -154,7 +154,7 @@ public class Movement : MonoBehaviour {
 		if (!dummy) {
 			if(bornOnRule){
 				if(gSettings.soundOn){
-					soundWrong.audio.Play();
+					soundWrong.Play();
 				}
 				reset ();
 			}else{
@@ -210,12 +210,12 @@ public class Movement : MonoBehaviour {
 			dummy = true;
 			if(GM.checkHit(color,shape)){
 				if(gSettings.soundOn){
-					soundPiece.audio.Play();
+					soundPiece.Play();
 				}
 				StartCoroutine ( destroy() );
 			}else{
 				if(gSettings.soundOn){
-					soundWrong.audio.Play();
+					soundWrong.Play();
 				}
 				reset();
 			}

@@ -92,7 +92,7 @@ public class Star : MonoBehaviour {
 
 	public void hit(){
 		if(gSettings.soundOn){
-			soundStar.audio.Play();
+			soundStar.Play();
 		}
 		GM.gotStarCount ();
 		// With an extra life already held, four power-ups share equal quarters and extra life is

@@ -57,7 +57,7 @@ public class button : MonoBehaviour
     public virtual void clickSound()
     {
         if (gSettings.soundOn)
-            ((AudioSource) GameObject.Find("Click").GetComponent(typeof(AudioSource))).audio.Play();
+            ((AudioSource) GameObject.Find("Click").GetComponent(typeof(AudioSource))).Play();
     }
 
     public virtual void promptPause()
@@ -81,7 +81,7 @@ public class button : MonoBehaviour
         menuArgs.Add("easetype", "easeOutBack");
         menuArgs.Add("ignoretimescale", true);
         iTween.MoveTo(pauseMenu, menuArgs);
-        ((AudioSource) GameObject.Find("GameMusic").GetComponent(typeof(AudioSource))).audio.Pause();
+        ((AudioSource) GameObject.Find("GameMusic").GetComponent(typeof(AudioSource))).Pause();
         // Freezing time last is safe because every tween above sets ignoretimescale, so the panels
         // still slide in while the game is stopped at timeScale 0.
         Time.timeScale = 0;

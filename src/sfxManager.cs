@@ -20,10 +20,10 @@ public class sfxManager : MonoBehaviour
         this.gSettings = ((GameObject.Find("GameSettings").GetComponent(typeof(GameSettings))) as GameSettings); //pegar o controlador de pausa
         music = (this.gameObject.GetComponent(typeof(AudioSource)) as AudioSource);
         // Starts almost silent so Update can raise the volume.
-        music.audio.volume = 0.01f;
+        music.volume = 0.01f;
         if (gSettings.soundOn)
         {
-            music.audio.Play();
+            music.Play();
             volUp = true;
         }
 
@@ -50,12 +50,12 @@ public class sfxManager : MonoBehaviour
     public void turnOff()
     {
         music.volume = 0.1f;
-        music.audio.Stop();
+        music.Stop();
     }
 
     public void turnOn()
     {
-        music.audio.Play();
+        music.Play();
         volUp = true;
     }
 }
